@@ -37,7 +37,6 @@ namespace xmlrpc_ping_tool.Tests
                 {
                     uiThread = new Thread(() =>
                     {
-                        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                         foreach (Action action in work.GetConsumingEnumerable())
                         {
                             action();
@@ -55,6 +54,7 @@ namespace xmlrpc_ping_tool.Tests
             {
                 try
                 {
+                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                     body();
                 }
                 catch (Exception ex)
@@ -171,7 +171,12 @@ namespace xmlrpc_ping_tool.Tests
 
         public static T Get<T>(object target, string field)
         {
-            return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+            Type type = target.GetType();
+            while (type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null)
+            {
+                type = type.BaseType;
+            }
+            return (T)type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
         }
 
         public static object Call(object target, string method, params object[] args)
