@@ -142,6 +142,7 @@ namespace xmlrpc_ping_tool
                                 {
                                     // Add new ListViewItem with pingUrl and placeholder text
                                     ListViewItem listViewItem = new ListViewItem(pingUrl);
+                                    listViewItem.UseItemStyleForSubItems = false;
                                     // Every row gets a blank second subitem because timerPing
                                     // writes the status into SubItems[1].
                                     listViewItem.SubItems.Add(" ");

@@ -51,6 +51,7 @@ namespace xmlrpc_ping_tool.Tests
                         bool served = !row.Text.EndsWith("/missing");
                         Assert.Equal(served ? "Success" : "HTTP 404 Not Found", row.SubItems[1].Text);
                         Assert.Equal(served ? Color.GreenYellow : Color.OrangeRed, row.SubItems[1].BackColor);
+                        Assert.False(row.UseItemStyleForSubItems);
                     }
                     // Each site is pinged with its URL as name and URL, once at each served endpoint.
                     foreach (string site in new[] { "http://a.example/", "http://b.example/" })
