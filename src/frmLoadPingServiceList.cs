@@ -14,7 +14,6 @@ namespace xmlrpc_ping_tool
     {
         public frmLoadPingServiceList()
         {
-            this.Name = "frmLoadPingServiceList";
             this.Text = "Load Ping Service List";
         }
 

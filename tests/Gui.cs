@@ -113,7 +113,8 @@ namespace xmlrpc_ping_tool.Tests
                         {
                             if (form.GetType().Name == "MessageBoxForm")
                             {
-                                Press(form, reply?.Invoke(form.Text) ?? "OK");
+                                string button = reply?.Invoke(form.Text) ?? "OK";
+                                form.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
                             }
                             else
                             {
@@ -150,11 +151,6 @@ namespace xmlrpc_ping_tool.Tests
             return seen;
         }
 
-        public static void Press(Form form, string button)
-        {
-            form.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
-        }
-
         /// <summary>
         /// Handles messages until done is true.
         /// </summary>
@@ -179,14 +175,9 @@ namespace xmlrpc_ping_tool.Tests
             return (T)type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
         }
 
-        public static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
-        }
-
         public static void Click(object target, string handler)
         {
-            Call(target, handler, target, EventArgs.Empty);
+            target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new[] { target, EventArgs.Empty });
         }
 
         /// <summary>

@@ -54,11 +54,6 @@ namespace xmlrpc_ping_tool.Services
         /// </summary>
         public bool isValidLicense(GarneMexLicense license)
         {
-            if (license == null || string.IsNullOrEmpty(license.LicenseKey) || string.IsNullOrEmpty(license.ProductKey))
-            {
-                return false;
-            }
-
             string machineId = new DeviceUtil().GetMachineId();
 
             return license.LicenseKey == generateV2(license.ProductKey, license.Username)

@@ -26,11 +26,6 @@ namespace xmlrpc_ping_tool.Services
         /// </summary>
         public void deleteDomainEntityFromListDomains(string nodeTag, string nodeText)
         {
-            if (!File.Exists(Globals.DomainJsonFilePath))
-            {
-                return;
-            }
-
             List<DomainEntity> list = readList();
             HashUtil md5 = new HashUtil();
 

@@ -83,12 +83,11 @@ namespace xmlrpc_ping_tool.Services
         /// </summary>
         private string ping(string serviceUrl, DomainEntity domain)
         {
-            XDocument call = new XDocument(
-                new XElement("methodCall",
-                    new XElement("methodName", "weblogUpdates.ping"),
-                    new XElement("params",
-                        new XElement("param", new XElement("value", new XElement("string", domain.Name ?? ""))),
-                        new XElement("param", new XElement("value", new XElement("string", domain.Url ?? ""))))));
+            XElement call = new XElement("methodCall",
+                new XElement("methodName", "weblogUpdates.ping"),
+                new XElement("params",
+                    new XElement("param", new XElement("value", new XElement("string", domain.Name ?? ""))),
+                    new XElement("param", new XElement("value", new XElement("string", domain.Url ?? "")))));
 
             try
             {
@@ -118,22 +117,23 @@ namespace xmlrpc_ping_tool.Services
         private static string readAnswer(string xml)
         {
             XElement root = XDocument.Parse(xml).Root;
-            if (root == null || root.Name != "methodResponse")
+            Func<string, string> member = name => root.Descendants("member")
+                .Where(m => (string)m.Element("name") == name)
+                .Select(m => m.Element("value")?.Value.Trim())
+                .FirstOrDefault();
+
+            if (root.Name != "methodResponse")
             {
                 return "Invalid response";
             }
 
-            Dictionary<string, string> members = root.Descendants("member")
-                .GroupBy(m => (string)m.Element("name"))
-                .ToDictionary(g => g.Key ?? "", g => g.First().Element("value")?.Value.Trim());
-
             if (root.Element("fault") != null)
             {
-                return members.ContainsKey("faultString") ? members["faultString"] : "Fault";
+                return member("faultString") ?? "Fault";
             }
 
-            string flerror;
-            if (!members.TryGetValue("flerror", out flerror))
+            string flerror = member("flerror");
+            if (flerror == null)
             {
                 return "Invalid response";
             }
@@ -143,8 +143,8 @@ namespace xmlrpc_ping_tool.Services
                 return "Success";
             }
 
-            string message;
-            return members.TryGetValue("message", out message) && !string.IsNullOrEmpty(message) ? message : "Failed";
+            string message = member("message");
+            return string.IsNullOrEmpty(message) ? "Failed" : message;
         }
     }
 }
