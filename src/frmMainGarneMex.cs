@@ -394,6 +394,8 @@ namespace xmlrpc_ping_tool
                         // Create a new NotifyIcon instance
                         NotifyIcon notifyIcon = new NotifyIcon();
 
+                        // The tray shows no icon, and so no balloon, without one
+                        notifyIcon.Icon = this.Icon;
                         notifyIcon.Visible = true;
 
                         // Set the title and text for the BalloonTip
@@ -406,7 +408,9 @@ namespace xmlrpc_ping_tool
                         // Show the BalloonTip notification
                         notifyIcon.ShowBalloonTip(5000);
 
-                        notifyIcon.Dispose();
+                        // Removed from the tray once the balloon is gone, not before it is seen
+                        notifyIcon.BalloonTipClosed += (s, args) => notifyIcon.Dispose();
+                        notifyIcon.BalloonTipClicked += (s, args) => notifyIcon.Dispose();
 
                     } catch(Exception ex)
                     {
