@@ -418,7 +418,7 @@ namespace xmlrpc_ping_tool
                     }
 
 
-                    MessageBox.Show("Ping Completed.", "Yey! Success!", MessageBoxButtons.OK, MessageBoxIcon.Information); ;
+                    MessageBox.Show("Ping Completed.", "Yey! Success!", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
         }
@@ -431,17 +431,17 @@ namespace xmlrpc_ping_tool
             {
                 HashUtil md5 = new HashUtil();
 
-                var droEntity = frm.domainEntity;
+                var domainEntity = frm.domainEntity;
 
                 TreeNode rootNode = new TreeNode();
-                rootNode.Text = droEntity.Name;
-                rootNode.Tag = droEntity.Url;
+                rootNode.Text = domainEntity.Name;
+                rootNode.Tag = domainEntity.Url;
 
                 // With no URL list, the domain's own URL becomes the only child. Every root
                 // therefore has a child, which btnStartPing needs because it pings only children.
-                if (droEntity.UrlNodes.Count > 0)
+                if (domainEntity.UrlNodes.Count > 0)
                 {
-                    foreach (var urlNode in droEntity.UrlNodes)
+                    foreach (var urlNode in domainEntity.UrlNodes)
                     {
                         TreeNode Node = new TreeNode();
                         Node.Text = urlNode;
@@ -455,14 +455,14 @@ namespace xmlrpc_ping_tool
                 else
                 {
                     TreeNode Node = new TreeNode();
-                    Node.Text = droEntity.Url;
-                    Node.Tag = md5.md5(droEntity.Url);
+                    Node.Text = domainEntity.Url;
+                    Node.Tag = md5.md5(domainEntity.Url);
 
                     rootNode.Nodes.Add(Node);
                 }
 
                 treeViewDomains.Nodes.Add(rootNode);
-                new ListDomains().addDomainEntityToListDomains(droEntity);
+                new ListDomains().addDomainEntityToListDomains(domainEntity);
 
             }
         }
@@ -487,9 +487,9 @@ namespace xmlrpc_ping_tool
                 HashUtil md5 = new HashUtil();
 
                 DomainEntityJsonReader objectDomainEntityJsonReader = new DomainEntityJsonReader();
-                var json_file = objectDomainEntityJsonReader.getList(Globals.DomainJsonFilePath);
+                var domainEntities = objectDomainEntityJsonReader.getList(Globals.DomainJsonFilePath);
 
-                foreach (DomainEntity domainEntity in json_file)
+                foreach (DomainEntity domainEntity in domainEntities)
                 {
                     // Null entries are skipped and do not count toward the unlicensed limit;
                     // invalid URLs are likewise skipped without counting.
@@ -691,8 +691,6 @@ namespace xmlrpc_ping_tool
             frmLicenseDialog frmLicenseDialog = new frmLicenseDialog();
 
             frmLicenseDialog.ShowDialog();
-
-            _ = frmLicenseDialog.DialogResult;
         }
 
         private void timerGeneral_Tick(object sender, EventArgs e)
