@@ -20,8 +20,8 @@ namespace xmlrpc_ping_tool
             menuStrip1 = new System.Windows.Forms.MenuStrip();
             fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             addDomainOrURLToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            loadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            loadToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            loadURLPingListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            loadPingServiceListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -65,7 +65,7 @@ namespace xmlrpc_ping_tool
             // 
             // fileToolStripMenuItem
             // 
-            fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { addDomainOrURLToolStripMenuItem, loadToolStripMenuItem, loadToolStripMenuItem1, toolStripSeparator1, exitToolStripMenuItem });
+            fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { addDomainOrURLToolStripMenuItem, loadURLPingListToolStripMenuItem, loadPingServiceListToolStripMenuItem, toolStripSeparator1, exitToolStripMenuItem });
             fileToolStripMenuItem.Image = (System.Drawing.Image)resources.GetObject("fileToolStripMenuItem.Image");
             fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             fileToolStripMenuItem.Size = new System.Drawing.Size(53, 20);
@@ -79,21 +79,21 @@ namespace xmlrpc_ping_tool
             addDomainOrURLToolStripMenuItem.Text = "Add &Domain or URL";
             addDomainOrURLToolStripMenuItem.Click += addDomainOrURLToolStripMenuItem_Click;
             // 
-            // loadToolStripMenuItem
+            // loadURLPingListToolStripMenuItem
             // 
-            loadToolStripMenuItem.Image = (System.Drawing.Image)resources.GetObject("loadToolStripMenuItem.Image");
-            loadToolStripMenuItem.Name = "loadToolStripMenuItem";
-            loadToolStripMenuItem.Size = new System.Drawing.Size(188, 22);
-            loadToolStripMenuItem.Text = "Load &URL Ping List";
-            loadToolStripMenuItem.Click += loadToolStripMenuItem_Click;
+            loadURLPingListToolStripMenuItem.Image = (System.Drawing.Image)resources.GetObject("loadURLPingListToolStripMenuItem.Image");
+            loadURLPingListToolStripMenuItem.Name = "loadURLPingListToolStripMenuItem";
+            loadURLPingListToolStripMenuItem.Size = new System.Drawing.Size(188, 22);
+            loadURLPingListToolStripMenuItem.Text = "Load &URL Ping List";
+            loadURLPingListToolStripMenuItem.Click += loadURLPingListToolStripMenuItem_Click;
             // 
-            // loadToolStripMenuItem1
+            // loadPingServiceListToolStripMenuItem
             // 
-            loadToolStripMenuItem1.Image = (System.Drawing.Image)resources.GetObject("loadToolStripMenuItem1.Image");
-            loadToolStripMenuItem1.Name = "loadToolStripMenuItem1";
-            loadToolStripMenuItem1.Size = new System.Drawing.Size(188, 22);
-            loadToolStripMenuItem1.Text = "Load Ping &Service List";
-            loadToolStripMenuItem1.Click += loadToolStripMenuItem1_Click;
+            loadPingServiceListToolStripMenuItem.Image = (System.Drawing.Image)resources.GetObject("loadPingServiceListToolStripMenuItem.Image");
+            loadPingServiceListToolStripMenuItem.Name = "loadPingServiceListToolStripMenuItem";
+            loadPingServiceListToolStripMenuItem.Size = new System.Drawing.Size(188, 22);
+            loadPingServiceListToolStripMenuItem.Text = "Load Ping &Service List";
+            loadPingServiceListToolStripMenuItem.Click += loadPingServiceListToolStripMenuItem_Click;
             // 
             // toolStripSeparator1
             // 
@@ -345,8 +345,8 @@ namespace xmlrpc_ping_tool
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem productLicenseToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aboutXMLRPCPingToolToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem loadToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem loadToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem loadURLPingListToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem loadPingServiceListToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.GroupBox groupBox1;

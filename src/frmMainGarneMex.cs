@@ -37,8 +37,8 @@ namespace xmlrpc_ping_tool
 
                 addDomainOrURLToolStripMenuItem.Enabled = false;
 
-                loadToolStripMenuItem.Enabled = false;
-                loadToolStripMenuItem1.Enabled = false;
+                loadURLPingListToolStripMenuItem.Enabled = false;
+                loadPingServiceListToolStripMenuItem.Enabled = false;
             }
             else
             {
@@ -51,8 +51,8 @@ namespace xmlrpc_ping_tool
 
                 addDomainOrURLToolStripMenuItem.Enabled = true;
 
-                loadToolStripMenuItem.Enabled = true;
-                loadToolStripMenuItem1.Enabled = true;
+                loadURLPingListToolStripMenuItem.Enabled = true;
+                loadPingServiceListToolStripMenuItem.Enabled = true;
             }
         }
 
@@ -726,7 +726,7 @@ namespace xmlrpc_ping_tool
             }
         }
 
-        private void loadToolStripMenuItem_Click(object sender, EventArgs e)
+        private void loadURLPingListToolStripMenuItem_Click(object sender, EventArgs e)
         {
             var frmLoadDomainSitesDialog = new frmLoadDomainSitesDialog();
 
@@ -736,7 +736,7 @@ namespace xmlrpc_ping_tool
             }
         }
 
-        private void loadToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void loadPingServiceListToolStripMenuItem_Click(object sender, EventArgs e)
         {
             var frmLoadPingServiceList = new frmLoadPingServiceList();
 

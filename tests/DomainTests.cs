@@ -95,7 +95,7 @@ namespace xmlrpc_ping_tool.Tests
                 frmMainGarneMex main = Gui.Start();
 
                 Queue<string> paths = new Queue<string>(new[] { "", Globals.PingServicesJsonFilePath });
-                Assert.Equal(new[] { "Load URL Ping List", "Error!", "Error!" }, Gui.Answer(() => Gui.Click(main, "loadToolStripMenuItem_Click"), form =>
+                Assert.Equal(new[] { "Load URL Ping List", "Error!", "Error!" }, Gui.Answer(() => Gui.Click(main, "loadURLPingListToolStripMenuItem_Click"), form =>
                 {
                     if (paths.Count == 0)
                     {
@@ -107,7 +107,7 @@ namespace xmlrpc_ping_tool.Tests
                 }));
                 Assert.False(File.Exists(Globals.DomainJsonFilePath));
 
-                Gui.Answer(() => Gui.Click(main, "loadToolStripMenuItem_Click"), form =>
+                Gui.Answer(() => Gui.Click(main, "loadURLPingListToolStripMenuItem_Click"), form =>
                 {
                     Gui.Get<TextBox>(form, "txtFilePath").Text = good;
                     Gui.Get<Button>(form, "btnOK").PerformClick();

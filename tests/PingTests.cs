@@ -95,7 +95,7 @@ namespace xmlrpc_ping_tool.Tests
                 frmMainGarneMex main = Gui.Start();
 
                 Queue<string> paths = new Queue<string>(new[] { bad, good });
-                Assert.Equal(new[] { "Load Ping Service List", "Error!" }, Gui.Answer(() => Gui.Click(main, "loadToolStripMenuItem1_Click"), form =>
+                Assert.Equal(new[] { "Load Ping Service List", "Error!" }, Gui.Answer(() => Gui.Click(main, "loadPingServiceListToolStripMenuItem_Click"), form =>
                 {
                     Gui.Get<TextBox>(form, "txtFilePath").Text = paths.Dequeue();
                     Gui.Get<Button>(form, "btnOK").PerformClick();
